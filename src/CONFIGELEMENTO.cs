@@ -5,12 +5,8 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Widget;
-using Android.Media;
-using Android.Util;
-using Java.Text;
 using Java.Util;
 using Android.Graphics;
-using Android.Views.Animations;
 using Android.Views;
 
 namespace QUAROTEC

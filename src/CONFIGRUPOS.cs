@@ -236,7 +236,7 @@ namespace QUAROTEC
 btnRP.Click += delegate
                 {
 
-                    this.SetContentView(Resource.Layout.main);
+                    this.SetContentView(Resource.Layout.Main);
 
                     conta3 = 0;
 

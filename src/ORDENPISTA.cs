@@ -3,7 +3,6 @@ using Android.Bluetooth;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics;
-using Android.Media;
 using Android.OS;
 using Android.Views;
 using Android.Widget;

@@ -5,11 +5,8 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Android.Graphics;
-using Android.Util;
 using Java.Lang;
 using Java.IO;
-using Java.Util.Concurrent;
-using Android.Content.Res;
 
 
 

@@ -417,6 +417,48 @@ namespace QUAROTEC {
 			// aapt resource value: 0x7f020081
 			public const int waitbt = 2130837633;
 			
+			// aapt resource value: 0x7f020082
+			public const int conex = 2130837634;
+			
+			// aapt resource value: 0x7f020083
+			public const int equalizador = 2130837635;
+			
+			// aapt resource value: 0x7f020084
+			public const int equalizer = 2130837636;
+			
+			// aapt resource value: 0x7f020085
+			public const int escalera = 2130837637;
+			
+			// aapt resource value: 0x7f020086
+			public const int mesa = 2130837638;
+			
+			// aapt resource value: 0x7f020087
+			public const int panel = 2130837639;
+			
+			// aapt resource value: 0x7f020088
+			public const int pared = 2130837640;
+			
+			// aapt resource value: 0x7f020089
+			public const int pared3 = 2130837641;
+			
+			// aapt resource value: 0x7f02008a
+			public const int pista = 2130837642;
+			
+			// aapt resource value: 0x7f02008b
+			public const int torre = 2130837643;
+			
+			// aapt resource value: 0x7f02008c
+			public const int wificonbusq = 2130837644;
+			
+			// aapt resource value: 0x7f02008d
+			public const int wificonerror = 2130837645;
+			
+			// aapt resource value: 0x7f02008e
+			public const int wificoninc = 2130837646;
+			
+			// aapt resource value: 0x7f02008f
+			public const int wificonvic = 2130837647;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -799,6 +841,603 @@ namespace QUAROTEC {
 			// aapt resource value: 0x7f050001
 			public const int txelemento = 2131034113;
 			
+			// aapt resource value: 0x7f05007c
+			public const int imageButton1 = 2131034236;
+			
+			// aapt resource value: 0x7f05007d
+			public const int imageButton2 = 2131034237;
+			
+			// aapt resource value: 0x7f05007e
+			public const int imageButton6 = 2131034238;
+			
+			// aapt resource value: 0x7f05007f
+			public const int imageButton7 = 2131034239;
+			
+			// aapt resource value: 0x7f050080
+			public const int imageButton8 = 2131034240;
+			
+			// aapt resource value: 0x7f050081
+			public const int imageButton9 = 2131034241;
+			
+			// aapt resource value: 0x7f050082
+			public const int imageButton10 = 2131034242;
+			
+			// aapt resource value: 0x7f050083
+			public const int imageButton11 = 2131034243;
+			
+			// aapt resource value: 0x7f050084
+			public const int imageButton12 = 2131034244;
+			
+			// aapt resource value: 0x7f050085
+			public const int imageButton13 = 2131034245;
+			
+			// aapt resource value: 0x7f050086
+			public const int imageButton14 = 2131034246;
+			
+			// aapt resource value: 0x7f050087
+			public const int imageButton15 = 2131034247;
+			
+			// aapt resource value: 0x7f050088
+			public const int imageButton16 = 2131034248;
+			
+			// aapt resource value: 0x7f050089
+			public const int imageButton17 = 2131034249;
+			
+			// aapt resource value: 0x7f05008a
+			public const int imageButton18 = 2131034250;
+			
+			// aapt resource value: 0x7f05008b
+			public const int imageButton19 = 2131034251;
+			
+			// aapt resource value: 0x7f05008c
+			public const int imageButton20 = 2131034252;
+			
+			// aapt resource value: 0x7f05008d
+			public const int imageButton45 = 2131034253;
+			
+			// aapt resource value: 0x7f05008e
+			public const int salir = 2131034254;
+			
+			// aapt resource value: 0x7f05008f
+			public const int TXELEMENTO = 2131034255;
+			
+			// aapt resource value: 0x7f050090
+			public const int ok = 2131034256;
+			
+			// aapt resource value: 0x7f050091
+			public const int btcolor = 2131034257;
+			
+			// aapt resource value: 0x7f050092
+			public const int btflash = 2131034258;
+			
+			// aapt resource value: 0x7f050093
+			public const int btsonido = 2131034259;
+			
+			// aapt resource value: 0x7f050094
+			public const int paleta = 2131034260;
+			
+			// aapt resource value: 0x7f050095
+			public const int btrota_estados = 2131034261;
+			
+			// aapt resource value: 0x7f050096
+			public const int btsecuencia = 2131034262;
+			
+			// aapt resource value: 0x7f050097
+			public const int vrojo = 2131034263;
+			
+			// aapt resource value: 0x7f050098
+			public const int vverde = 2131034264;
+			
+			// aapt resource value: 0x7f050099
+			public const int vazul = 2131034265;
+			
+			// aapt resource value: 0x7f05009a
+			public const int RP = 2131034266;
+			
+			// aapt resource value: 0x7f05009b
+			public const int GRP1 = 2131034267;
+			
+			// aapt resource value: 0x7f05009c
+			public const int GRP2 = 2131034268;
+			
+			// aapt resource value: 0x7f05009d
+			public const int GRP3 = 2131034269;
+			
+			// aapt resource value: 0x7f05009e
+			public const int GRP4 = 2131034270;
+			
+			// aapt resource value: 0x7f05009f
+			public const int GRP5 = 2131034271;
+			
+			// aapt resource value: 0x7f0500a0
+			public const int GRP6 = 2131034272;
+			
+			// aapt resource value: 0x7f0500a1
+			public const int GRP7 = 2131034273;
+			
+			// aapt resource value: 0x7f0500a2
+			public const int GRP8 = 2131034274;
+			
+			// aapt resource value: 0x7f0500a3
+			public const int bt_cerrar_GP = 2131034275;
+			
+			// aapt resource value: 0x7f0500a4
+			public const int bt_rojo_GP = 2131034276;
+			
+			// aapt resource value: 0x7f0500a5
+			public const int bt_verde_GP = 2131034277;
+			
+			// aapt resource value: 0x7f0500a6
+			public const int bt_azul_GP = 2131034278;
+			
+			// aapt resource value: 0x7f0500a7
+			public const int bt_fucsia_GP = 2131034279;
+			
+			// aapt resource value: 0x7f0500a8
+			public const int bt_lima_GP = 2131034280;
+			
+			// aapt resource value: 0x7f0500a9
+			public const int bt_aguamarina_GP = 2131034281;
+			
+			// aapt resource value: 0x7f0500aa
+			public const int bt_amarillo_GP = 2131034282;
+			
+			// aapt resource value: 0x7f0500ab
+			public const int bt_violenta_GP = 2131034283;
+			
+			// aapt resource value: 0x7f0500ac
+			public const int bt_sapote_GP = 2131034284;
+			
+			// aapt resource value: 0x7f0500ad
+			public const int bt_blanco_GP = 2131034285;
+			
+			// aapt resource value: 0x7f0500ae
+			public const int bt_apagado_GP = 2131034286;
+			
+			// aapt resource value: 0x7f0500af
+			public const int bt_colorrota_GP = 2131034287;
+			
+			// aapt resource value: 0x7f0500b0
+			public const int bt_sec1_GP = 2131034288;
+			
+			// aapt resource value: 0x7f0500b1
+			public const int bt_sec2_GP = 2131034289;
+			
+			// aapt resource value: 0x7f0500b2
+			public const int bt_sec3_GP = 2131034290;
+			
+			// aapt resource value: 0x7f0500b3
+			public const int bt_sec4_GP = 2131034291;
+			
+			// aapt resource value: 0x7f0500b4
+			public const int bt_sec5_GP = 2131034292;
+			
+			// aapt resource value: 0x7f0500b5
+			public const int bt_sec6_GP = 2131034293;
+			
+			// aapt resource value: 0x7f0500b6
+			public const int bt_sec7_GP = 2131034294;
+			
+			// aapt resource value: 0x7f0500b7
+			public const int bt_sec8_GP = 2131034295;
+			
+			// aapt resource value: 0x7f0500b8
+			public const int bt_sec9_GP = 2131034296;
+			
+			// aapt resource value: 0x7f0500b9
+			public const int bt_sec10_GP = 2131034297;
+			
+			// aapt resource value: 0x7f0500ba
+			public const int bt_sec11_GP = 2131034298;
+			
+			// aapt resource value: 0x7f0500bb
+			public const int bt_sec12_GP = 2131034299;
+			
+			// aapt resource value: 0x7f0500bc
+			public const int bt_sec13_GP = 2131034300;
+			
+			// aapt resource value: 0x7f0500bd
+			public const int bt_sec14_GP = 2131034301;
+			
+			// aapt resource value: 0x7f0500be
+			public const int bt_sec15_GP = 2131034302;
+			
+			// aapt resource value: 0x7f0500bf
+			public const int bt_sec16_GP = 2131034303;
+			
+			// aapt resource value: 0x7f0500c0
+			public const int bt_sec17_GP = 2131034304;
+			
+			// aapt resource value: 0x7f0500c1
+			public const int bt_sec18_GP = 2131034305;
+			
+			// aapt resource value: 0x7f0500c2
+			public const int bt_secrota_GP = 2131034306;
+			
+			// aapt resource value: 0x7f0500c3
+			public const int bt_audio1_GP = 2131034307;
+			
+			// aapt resource value: 0x7f0500c4
+			public const int bt_audio2_GP = 2131034308;
+			
+			// aapt resource value: 0x7f0500c5
+			public const int bt_audio3_GP = 2131034309;
+			
+			// aapt resource value: 0x7f0500c6
+			public const int bt_audio4_GP = 2131034310;
+			
+			// aapt resource value: 0x7f0500c7
+			public const int bt_audio5_GP = 2131034311;
+			
+			// aapt resource value: 0x7f0500c8
+			public const int bt_audio6_GP = 2131034312;
+			
+			// aapt resource value: 0x7f0500c9
+			public const int bt_audio7_GP = 2131034313;
+			
+			// aapt resource value: 0x7f0500ca
+			public const int bt_audio8_GP = 2131034314;
+			
+			// aapt resource value: 0x7f0500cb
+			public const int bt_audio9_GP = 2131034315;
+			
+			// aapt resource value: 0x7f0500cc
+			public const int bt_audio10_GP = 2131034316;
+			
+			// aapt resource value: 0x7f0500cd
+			public const int bt_audio11_GP = 2131034317;
+			
+			// aapt resource value: 0x7f0500ce
+			public const int bt_audio12_GP = 2131034318;
+			
+			// aapt resource value: 0x7f0500cf
+			public const int bt_audio13_GP = 2131034319;
+			
+			// aapt resource value: 0x7f0500d0
+			public const int bt_color0_PD = 2131034320;
+			
+			// aapt resource value: 0x7f0500d1
+			public const int bt_color1_PD = 2131034321;
+			
+			// aapt resource value: 0x7f0500d2
+			public const int bt_color2_PD = 2131034322;
+			
+			// aapt resource value: 0x7f0500d3
+			public const int bt_color3_PD = 2131034323;
+			
+			// aapt resource value: 0x7f0500d4
+			public const int bt_color4_PD = 2131034324;
+			
+			// aapt resource value: 0x7f0500d5
+			public const int bt_color5_PD = 2131034325;
+			
+			// aapt resource value: 0x7f0500d6
+			public const int bt_color6_PD = 2131034326;
+			
+			// aapt resource value: 0x7f0500d7
+			public const int bt_color7_PD = 2131034327;
+			
+			// aapt resource value: 0x7f0500d8
+			public const int bt_color8_PD = 2131034328;
+			
+			// aapt resource value: 0x7f0500d9
+			public const int bt_color9_PD = 2131034329;
+			
+			// aapt resource value: 0x7f0500da
+			public const int bt_secrota_PD = 2131034330;
+			
+			// aapt resource value: 0x7f0500db
+			public const int BSALIR_TABLA = 2131034331;
+			
+			// aapt resource value: 0x7f0500dc
+			public const int color_blanco = 2131034332;
+			
+			// aapt resource value: 0x7f0500dd
+			public const int color_rojo = 2131034333;
+			
+			// aapt resource value: 0x7f0500de
+			public const int color_verde = 2131034334;
+			
+			// aapt resource value: 0x7f0500df
+			public const int color_azul = 2131034335;
+			
+			// aapt resource value: 0x7f0500e0
+			public const int color_violeta = 2131034336;
+			
+			// aapt resource value: 0x7f0500e1
+			public const int color_fusia = 2131034337;
+			
+			// aapt resource value: 0x7f0500e2
+			public const int color_sapote = 2131034338;
+			
+			// aapt resource value: 0x7f0500e3
+			public const int color_aguamarina = 2131034339;
+			
+			// aapt resource value: 0x7f0500e4
+			public const int color_lima = 2131034340;
+			
+			// aapt resource value: 0x7f0500e5
+			public const int color_amarillo = 2131034341;
+			
+			// aapt resource value: 0x7f0500e6
+			public const int bcolor1 = 2131034342;
+			
+			// aapt resource value: 0x7f0500e7
+			public const int bcolor2 = 2131034343;
+			
+			// aapt resource value: 0x7f0500e8
+			public const int bcolor3 = 2131034344;
+			
+			// aapt resource value: 0x7f0500e9
+			public const int bcolor4 = 2131034345;
+			
+			// aapt resource value: 0x7f0500ea
+			public const int bcolor5 = 2131034346;
+			
+			// aapt resource value: 0x7f0500eb
+			public const int bcolor6 = 2131034347;
+			
+			// aapt resource value: 0x7f0500ec
+			public const int bcol7 = 2131034348;
+			
+			// aapt resource value: 0x7f0500ed
+			public const int bcol8 = 2131034349;
+			
+			// aapt resource value: 0x7f0500ee
+			public const int bcol9 = 2131034350;
+			
+			// aapt resource value: 0x7f0500ef
+			public const int bcolorBlanco = 2131034351;
+			
+			// aapt resource value: 0x7f0500f0
+			public const int bcol11 = 2131034352;
+			
+			// aapt resource value: 0x7f0500f1
+			public const int bcolrot = 2131034353;
+			
+			// aapt resource value: 0x7f0500f2
+			public const int bsec1 = 2131034354;
+			
+			// aapt resource value: 0x7f0500f3
+			public const int bsec2 = 2131034355;
+			
+			// aapt resource value: 0x7f0500f4
+			public const int bsec3 = 2131034356;
+			
+			// aapt resource value: 0x7f0500f5
+			public const int bsec4 = 2131034357;
+			
+			// aapt resource value: 0x7f0500f6
+			public const int bsec5 = 2131034358;
+			
+			// aapt resource value: 0x7f0500f7
+			public const int bsec6 = 2131034359;
+			
+			// aapt resource value: 0x7f0500f8
+			public const int bsec7 = 2131034360;
+			
+			// aapt resource value: 0x7f0500f9
+			public const int bsec8 = 2131034361;
+			
+			// aapt resource value: 0x7f0500fa
+			public const int bsec9 = 2131034362;
+			
+			// aapt resource value: 0x7f0500fb
+			public const int bsec10 = 2131034363;
+			
+			// aapt resource value: 0x7f0500fc
+			public const int bsec11 = 2131034364;
+			
+			// aapt resource value: 0x7f0500fd
+			public const int bsec12 = 2131034365;
+			
+			// aapt resource value: 0x7f0500fe
+			public const int bsec13 = 2131034366;
+			
+			// aapt resource value: 0x7f0500ff
+			public const int bsec14 = 2131034367;
+			
+			// aapt resource value: 0x7f050100
+			public const int bsec15 = 2131034368;
+			
+			// aapt resource value: 0x7f050101
+			public const int bsec16 = 2131034369;
+			
+			// aapt resource value: 0x7f050102
+			public const int bsec17 = 2131034370;
+			
+			// aapt resource value: 0x7f050103
+			public const int bsec18 = 2131034371;
+			
+			// aapt resource value: 0x7f050104
+			public const int bsec19 = 2131034372;
+			
+			// aapt resource value: 0x7f050105
+			public const int bsec20 = 2131034373;
+			
+			// aapt resource value: 0x7f050106
+			public const int baudio1 = 2131034374;
+			
+			// aapt resource value: 0x7f050107
+			public const int baudio2 = 2131034375;
+			
+			// aapt resource value: 0x7f050108
+			public const int baudio3 = 2131034376;
+			
+			// aapt resource value: 0x7f050109
+			public const int baudio4 = 2131034377;
+			
+			// aapt resource value: 0x7f05010a
+			public const int baudio5 = 2131034378;
+			
+			// aapt resource value: 0x7f05010b
+			public const int baudio6 = 2131034379;
+			
+			// aapt resource value: 0x7f05010c
+			public const int baudio7 = 2131034380;
+			
+			// aapt resource value: 0x7f05010d
+			public const int baudio8 = 2131034381;
+			
+			// aapt resource value: 0x7f05010e
+			public const int baudio9 = 2131034382;
+			
+			// aapt resource value: 0x7f05010f
+			public const int baudio10 = 2131034383;
+			
+			// aapt resource value: 0x7f050110
+			public const int baudio11 = 2131034384;
+			
+			// aapt resource value: 0x7f050111
+			public const int baudio12 = 2131034385;
+			
+			// aapt resource value: 0x7f050112
+			public const int baudio13 = 2131034386;
+			
+			// aapt resource value: 0x7f050113
+			public const int RP1 = 2131034387;
+			
+			// aapt resource value: 0x7f050114
+			public const int RP2 = 2131034388;
+			
+			// aapt resource value: 0x7f050115
+			public const int RP3 = 2131034389;
+			
+			// aapt resource value: 0x7f050116
+			public const int RP4 = 2131034390;
+			
+			// aapt resource value: 0x7f050117
+			public const int RP5 = 2131034391;
+			
+			// aapt resource value: 0x7f050118
+			public const int RP6 = 2131034392;
+			
+			// aapt resource value: 0x7f050119
+			public const int RP7 = 2131034393;
+			
+			// aapt resource value: 0x7f05011a
+			public const int RP8 = 2131034394;
+			
+			// aapt resource value: 0x7f05011b
+			public const int RP9 = 2131034395;
+			
+			// aapt resource value: 0x7f05011c
+			public const int RP10 = 2131034396;
+			
+			// aapt resource value: 0x7f05011d
+			public const int RP11 = 2131034397;
+			
+			// aapt resource value: 0x7f05011e
+			public const int RP12 = 2131034398;
+			
+			// aapt resource value: 0x7f05011f
+			public const int RP13 = 2131034399;
+			
+			// aapt resource value: 0x7f050120
+			public const int RP14 = 2131034400;
+			
+			// aapt resource value: 0x7f050121
+			public const int RP15 = 2131034401;
+			
+			// aapt resource value: 0x7f050122
+			public const int RP16 = 2131034402;
+			
+			// aapt resource value: 0x7f050124
+			public const int RP17 = 2131034404;
+			
+			// aapt resource value: 0x7f050125
+			public const int RP18 = 2131034405;
+			
+			// aapt resource value: 0x7f050126
+			public const int RP19 = 2131034406;
+			
+			// aapt resource value: 0x7f050127
+			public const int RP20 = 2131034407;
+			
+			// aapt resource value: 0x7f050128
+			public const int RP21 = 2131034408;
+			
+			// aapt resource value: 0x7f050129
+			public const int RP22 = 2131034409;
+			
+			// aapt resource value: 0x7f05012a
+			public const int RP23 = 2131034410;
+			
+			// aapt resource value: 0x7f05012b
+			public const int RP24 = 2131034411;
+			
+			// aapt resource value: 0x7f05001a
+			public const int imageButton21 = 2131034138;
+			
+			// aapt resource value: 0x7f05001b
+			public const int imageButton22 = 2131034139;
+			
+			// aapt resource value: 0x7f05001c
+			public const int imageButton23 = 2131034140;
+			
+			// aapt resource value: 0x7f05001d
+			public const int imageButton24 = 2131034141;
+			
+			// aapt resource value: 0x7f05001e
+			public const int imageButton25 = 2131034142;
+			
+			// aapt resource value: 0x7f05001f
+			public const int imageButton26 = 2131034143;
+			
+			// aapt resource value: 0x7f050020
+			public const int imageButton27 = 2131034144;
+			
+			// aapt resource value: 0x7f050021
+			public const int imageButton28 = 2131034145;
+			
+			// aapt resource value: 0x7f050022
+			public const int imageButton29 = 2131034146;
+			
+			// aapt resource value: 0x7f050023
+			public const int imageButton30 = 2131034147;
+			
+			// aapt resource value: 0x7f050024
+			public const int imageButton31 = 2131034148;
+			
+			// aapt resource value: 0x7f050025
+			public const int imageButton32 = 2131034149;
+			
+			// aapt resource value: 0x7f050026
+			public const int imageButton33 = 2131034150;
+			
+			// aapt resource value: 0x7f050027
+			public const int imageButton34 = 2131034151;
+			
+			// aapt resource value: 0x7f050028
+			public const int imageButton35 = 2131034152;
+			
+			// aapt resource value: 0x7f050029
+			public const int imageButton36 = 2131034153;
+			
+			// aapt resource value: 0x7f05002b
+			public const int imageButton37 = 2131034155;
+			
+			// aapt resource value: 0x7f05002c
+			public const int imageButton38 = 2131034156;
+			
+			// aapt resource value: 0x7f05002d
+			public const int imageButton39 = 2131034157;
+			
+			// aapt resource value: 0x7f05002e
+			public const int imageButton40 = 2131034158;
+			
+			// aapt resource value: 0x7f05002f
+			public const int imageButton41 = 2131034159;
+			
+			// aapt resource value: 0x7f050030
+			public const int imageButton42 = 2131034160;
+			
+			// aapt resource value: 0x7f050031
+			public const int imageButton43 = 2131034161;
+			
+			// aapt resource value: 0x7f050032
+			public const int imageButton44 = 2131034162;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -835,6 +1474,21 @@ namespace QUAROTEC {
 			
 			// aapt resource value: 0x7f030008
 			public const int WAIT = 2130903048;
+			
+			// aapt resource value: 0x7f030009
+			public const int NOBLUE_A = 2130903049;
+			
+			// aapt resource value: 0x7f03000a
+			public const int configduo_grupos = 2130903050;
+			
+			// aapt resource value: 0x7f03000b
+			public const int ORDENGRUPO_A = 2130903051;
+			
+			// aapt resource value: 0x7f03000c
+			public const int ORDENPARED_A = 2130903052;
+			
+			// aapt resource value: 0x7f03000d
+			public const int tabla = 2130903053;
 			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
