@@ -934,14 +934,11 @@ namespace QUAROTEC
                 if ((DISREGISTRADO2 >= 16) && DISREGISTRADO2 < 24)
                 {
                     // For lights 16..23 the offset is index+1, so light 16 uses base+17.
-                    // cargapantalla instead uses base+index for every light, so the two mappings
-                    // differ from 16 up.
                     DISREGISTRADO2++;
                     dibuja(DISREGISTRADO, 2131034138 + DISREGISTRADO2);
                 }
             }
-            // Code 190 hides light buttons 0..22 and dims the controls to alpha 50. Button 23 is
-            // not among them and stays as it was.
+            // Code 190 hides light buttons 0..23 and dims the controls to alpha 50.
             if (rxbuffer[0] == 190)
             {
                 ImageButton d0 = FindViewById<ImageButton>(Resource.Id.imageButton21);
@@ -967,6 +964,7 @@ namespace QUAROTEC
                 ImageButton d20 = FindViewById<ImageButton>(Resource.Id.imageButton41);
                 ImageButton d21 = FindViewById<ImageButton>(Resource.Id.imageButton42);
                 ImageButton d22 = FindViewById<ImageButton>(Resource.Id.imageButton43);
+                ImageButton d23 = FindViewById<ImageButton>(Resource.Id.imageButton44);
 
                 d0.Visibility = ViewStates.Invisible;
                 d1.Visibility = ViewStates.Invisible;
@@ -991,6 +989,7 @@ namespace QUAROTEC
                 d20.Visibility = ViewStates.Invisible;
                 d21.Visibility = ViewStates.Invisible;
                 d22.Visibility = ViewStates.Invisible;
+                d23.Visibility = ViewStates.Invisible;
 
                 ImageButton bic = FindViewById<ImageButton>(Resource.Id.imageButton10);
                 ImageButton b1 = FindViewById<ImageButton>(Resource.Id.imageButton1);
@@ -1391,9 +1390,8 @@ namespace QUAROTEC
         }
         public void cargapantalla(byte DSELECCIONADO)
         {
-            // No +1 shift here, unlike dibuja for lights 16 and up; this looks the button up at
-            // base+index for every light.
-            ImageButton boo = FindViewById<ImageButton>(2131034138 + DSELECCIONADO);
+            // The same mapping as dibuja: base+index, and base+index+1 for lights 16 and up.
+            ImageButton boo = FindViewById<ImageButton>(2131034138 + DSELECCIONADO + (DSELECCIONADO >= 16 ? 1 : 0));
             // The icon changes before any screen opens, and it stays changed even when the type
             // matches no screen.
             boo.SetImageResource(Resource.Drawable.wificoninc);
