@@ -345,7 +345,7 @@ namespace QUAROTEC
                 DSELECCIONADO = 0;
                 cargapantalla(DSELECCIONADO);
             };
-            // A long press opens the per-light configuration screen, which receives 8-column rows.
+            // A long press opens the per-light configuration screen, which receives 10-column rows.
             d0.LongClick += delegate
             {
                 DSELECCIONADO = 0;
@@ -1375,15 +1375,13 @@ namespace QUAROTEC
             byte posi = 0;
             for (int i = 0; i < 24; i++)
             {
-                // Only the first 8 columns are copied here, so rows are packed 8 wide (192 bytes).
-                // Bytes 192..239 keep what an earlier 10-wide packing left in them.
-                for (int j = 0; j < 8; j++)
+                for (int j = 0; j < 10; j++)
                 {
                     tabla_disp2[posi] = tabla_disp[i, j];
                     posi = Convert.ToByte(posi + 1);
                 }
             }
-            // Slot 241 carries the selected light. It lies beyond the 192 bytes written above.
+            // Slot 241 carries the selected light. It lies beyond the 240 bytes written above.
             tabla_disp2[241] = DSELECCIONADO;
             intent1.PutExtra("tabladisp2", tabla_disp2);
             StartActivityForResult(intent1, 0);
