@@ -166,8 +166,9 @@ namespace QUAROTEC
             ImageButton b7 = FindViewById<ImageButton>(Resource.Id.imageButton7);
             ImageButton b8 = FindViewById<ImageButton>(Resource.Id.imageButton8);
             CheckBt();
-            // Connect runs only while banderabt is not 100, the value Connect sets on success.
-            if (banderabt != 100)//revisar bra bt =100
+            // Connect runs only while banderabt is not 100, the value Connect sets on success, and
+            // only on a device with an adapter.
+            if (banderabt != 100 && mBluetoothAdapter != null)//revisar bra bt =100
             {
                 Connect();
             }
@@ -608,8 +609,9 @@ namespace QUAROTEC
             {
                 CheckBt();
 
-                // Connect runs only while banderabt is not 100, the value Connect sets on success.
-                if (banderabt != 100)//revisar si bra bt =100 
+                // Connect runs only while banderabt is not 100, the value Connect sets on success,
+                // and only on a device with an adapter.
+                if (banderabt != 100 && mBluetoothAdapter != null)//revisar si bra bt =100 
                 {
                     Connect();
                 }
@@ -644,7 +646,7 @@ namespace QUAROTEC
         /// Replies from every child screen arrive here. Each one carries the whole table plus a
         /// four-byte header at 241..244.
         /// </summary>
-        protected override void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
+        protected override async void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
         {
             base.OnActivityResult(requestCode, resultCode, data);
             if (resultCode == Result.Ok)
@@ -694,10 +696,9 @@ namespace QUAROTEC
                         if ((tabla_disp[conta4, 1] != 0) && (tabla_disp[conta4, 2] != 0))
                         {
                             ordenCONFIGGRUPO(conta4);
-                            // Spaces the frames 600 ms apart. This runs on the UI thread, so the
-                            // screen stops responding for 600 ms per configured light, up to about
-                            // 14 s for all 24.
-                            System.Threading.Thread.Sleep(600);
+                            // Spaces the frames 600 ms apart. The UI thread waits without blocking,
+                            // so the screen keeps responding in between.
+                            await Task.Delay(600);
                         }
                     }
                 }
@@ -720,16 +721,15 @@ namespace QUAROTEC
             mBluetoothAdapter = BluetoothAdapter.DefaultAdapter;
             ImageButton bic = FindViewById<ImageButton>(Resource.Id.imageButton9);
 
-            // Enable is called before the null test, so with no adapter this line throws before
-            // the error icon is set.
-            mBluetoothAdapter.Enable();
+            // With no adapter, Enable is skipped and the error icon is set.
+            mBluetoothAdapter?.Enable();
 
             if (mBluetoothAdapter == null)
             {
                 bic.SetImageResource(Resource.Drawable.wificonerror);
             }
 
-            mBluetoothAdapter.Enable();
+            mBluetoothAdapter?.Enable();
         }
         public void Connect()
         {
@@ -844,6 +844,7 @@ namespace QUAROTEC
             }
             catch (System.IO.IOException e) { System.Console.WriteLine(e.Message); }
 
+            BluetoothSocket enlace = btSocket;
             Task.Factory.StartNew(() =>
             {
                 // Runs for the life of the connection on a pool thread, one frame per Read.
@@ -852,21 +853,24 @@ namespace QUAROTEC
                     try
                     {
                         // Read blocks until the module sends data. A short read still goes through
-                        // act_gui, which checks bytes up to index 8 of the whole buffer.
-                        bytes = inStream.Read(rxbuffer, 0, rxbuffer.Length);
+                        // act_gui, which checks bytes up to index 8 of the whole buffer. Each Read
+                        // fills a new buffer, so it can't overwrite a frame act_gui has yet to read.
+                        byte[] trama = new byte[rxbuffer.Length];
+                        bytes = inStream.Read(trama, 0, trama.Length);
                         if (bytes > 0)
                         {
                             // Only the first byte of each RX array is ever written. act_gui reads
                             // rxbuffer itself, not these copies.
-                            RX0[0] = rxbuffer[0];
-                            RX1[0] = rxbuffer[1];
-                            RX2[0] = rxbuffer[2];
-                            RX3[0] = rxbuffer[3];
-                            RX4[0] = rxbuffer[4];
+                            RX0[0] = trama[0];
+                            RX1[0] = trama[1];
+                            RX2[0] = trama[2];
+                            RX3[0] = trama[3];
+                            RX4[0] = trama[4];
                             // Views may only be touched from the UI thread, so the reader posts
-                            // act_gui instead of calling it.
+                            // act_gui instead of calling it, with this frame in rxbuffer.
                             RunOnUiThread(() =>
                             {
+                                rxbuffer = trama;
                                 act_gui();
                             });
                         }
@@ -875,6 +879,13 @@ namespace QUAROTEC
                     {
                         RunOnUiThread(() =>
                         {
+                            // The link in use is lost: show it, and let the power button connect
+                            // again.
+                            if (enlace == btSocket)
+                            {
+                                FindViewById<ImageButton>(Resource.Id.imageButton9).SetImageResource(Resource.Drawable.wificonerror);
+                                banderabt = 0;
+                            }
                         });
                         break;
                     }

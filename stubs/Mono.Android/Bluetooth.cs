@@ -12,7 +12,10 @@ namespace Android.Bluetooth
 {
     public class BluetoothAdapter
     {
-        public static BluetoothAdapter DefaultAdapter { get; } = new BluetoothAdapter();
+        /// <summary>
+        /// Null on a device without Bluetooth; the host may set it so.
+        /// </summary>
+        public static BluetoothAdapter DefaultAdapter { get; set; } = new BluetoothAdapter();
 
         /// <summary>
         /// The host bonds a device by adding it here.
@@ -63,7 +66,8 @@ namespace Android.Bluetooth
 
         /// <summary>
         /// Stand-in only: the module sends these bytes. Returns once the app's reader has handled
-        /// them; bytes sent with no connection are lost.
+        /// them, or, on the UI thread, once it has read them; bytes sent with no connection are
+        /// lost.
         /// </summary>
         public void Send(params byte[] bytes)
         {

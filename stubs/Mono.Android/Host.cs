@@ -62,13 +62,15 @@ namespace Android.App
         public static void Slide(int id, int progress) => Run(() => (Touched(id) as SeekBar)?.Drag(progress));
 
         /// <summary>
-        /// Closes every screen and unbonds every device, switching them off.
+        /// Closes every screen and unbonds every device, switching them off; the device has an
+        /// adapter again.
         /// </summary>
         public static void Reset() => Run(() =>
         {
             stack.Clear();
             shown = null;
             crash = null;
+            BluetoothAdapter.DefaultAdapter ??= new BluetoothAdapter();
             foreach (var device in BluetoothAdapter.DefaultAdapter.BondedDevices)
             {
                 device.On = false;
@@ -78,10 +80,15 @@ namespace Android.App
 
         /// <summary>
         /// Waits until the UI thread has run everything posted to it, then throws what crashed the
-        /// app there, if anything did.
+        /// app there, if anything did. The UI thread itself doesn't wait: what it posts runs after
+        /// it.
         /// </summary>
         public static void WaitIdle()
         {
+            if (Thread.CurrentThread == ui)
+            {
+                return;
+            }
             lock (sync)
             {
                 while (pending > 0)
@@ -116,8 +123,31 @@ namespace Android.App
             }
         }
 
+        static void Busy(int change)
+        {
+            lock (sync)
+            {
+                pending += change;
+                Monitor.PulseAll(sync);
+            }
+        }
+
+        /// <summary>
+        /// The UI thread's context, as Android's main looper: an await there goes on on the UI
+        /// thread, and the host counts an async void method as busy until it ends.
+        /// </summary>
+        class Looper : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state) => Host.Post(() => d(state));
+
+            public override void OperationStarted() => Busy(1);
+
+            public override void OperationCompleted() => Busy(-1);
+        }
+
         static void Loop()
         {
+            SynchronizationContext.SetSynchronizationContext(new Looper());
             while (true)
             {
                 Action action;

@@ -1,5 +1,7 @@
 using System.Linq;
+using System.Threading;
 using Android.App;
+using Android.Bluetooth;
 using Android.Views;
 using Android.Widget;
 using Xunit;
@@ -42,6 +44,19 @@ namespace QUAROTEC.Tests
         }
 
         [Fact]
+        public void J2_SinAdaptadorBluetoothMuestraElErrorSinCerrarse()
+        {
+            Host.Reset();
+            BluetoothAdapter.DefaultAdapter = null;
+            Host.Launch(typeof(Resource).Assembly);
+            Host.Tap(Resource.Id.imageButton9);
+
+            Assert.IsType<MainActivity>(Host.Top);
+            Assert.Equal("wificonerror", Vista<ImageButton>(Resource.Id.imageButton9).Image);
+            Assert.All(controles, id => Assert.Equal(ViewStates.Invisible, Vista<View>(id).Visibility));
+        }
+
+        [Fact]
         public void J3_SinModuloEnlazadoMuestraNOBLUEYSalirCierraLaApp()
         {
             Inicia(enlazado: false);
@@ -72,6 +87,22 @@ namespace QUAROTEC.Tests
             Assert.All(controles, id => Assert.Equal(ViewStates.Visible, Vista<View>(id).Visibility));
             Assert.Equal(new[] { Trama(100, 100, 100, 100), Trama(100, 100, 100, 100) }, modulo.Frames);
             modulo.Send(140, 0, 1, 2, 88, 0, 0, 100, 0);
+            Assert.Equal("panel", Luz(0).Image);
+        }
+
+        [Fact]
+        public void J4_SiSeCaeElEnlaceLoMuestraYEncenderVuelveAConectar()
+        {
+            Inicia();
+            modulo.On = false;
+            Assert.True(SpinWait.SpinUntil(() => Vista<ImageButton>(Resource.Id.imageButton9).Image == "wificonerror", 5000));
+            Host.Tap(Resource.Id.imageButton11);
+            modulo.On = true;
+            Host.Tap(Resource.Id.imageButton9);
+
+            Assert.Equal("conex", Vista<ImageButton>(Resource.Id.imageButton9).Image);
+            Assert.Equal(new[] { Trama(100, 100, 100, 100), Trama(100, 100, 100, 100, 123, 123), Trama(100, 100, 100, 100, 123, 123) }, modulo.Frames);
+            Informa(0, 88);
             Assert.Equal("panel", Luz(0).Image);
         }
 
@@ -147,6 +178,23 @@ namespace QUAROTEC.Tests
             Assert.Equal(("pared", 100), (Luz(18).Image, Luz(18).Alpha));
             Assert.Equal(("equalizador", 255), (Luz(23).Image, Luz(23).Alpha));
             Assert.Equal(new byte[] { 17, 1, 2, 98, 0, 100, 100, 0, 0, 0 }, Fila(17));
+        }
+
+        [Fact]
+        public void J6_DosTramasSeguidasSeGuardanLasDos()
+        {
+            Inicia();
+            // The module answers the power frame with two frames, both read before act_gui runs.
+            modulo.FrameReceived += _ =>
+            {
+                Informa(1, 178);
+                Informa(2, 188);
+            };
+            Host.Tap(Resource.Id.imageButton9);
+
+            Assert.Equal(new byte[] { 1, 1, 2, 178, 0, 0, 100, 0, 0, 0 }, Fila(1));
+            Assert.Equal(new byte[] { 2, 1, 2, 188, 0, 0, 100, 0, 0, 0 }, Fila(2));
+            Assert.Equal(("mesa", "pared"), (Luz(1).Image, Luz(2).Image));
         }
 
         [Fact]

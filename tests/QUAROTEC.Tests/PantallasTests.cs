@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading;
 using Android.App;
 using Android.Views;
 using Android.Widget;
@@ -137,6 +138,30 @@ namespace QUAROTEC.Tests
             Host.Tap(Resource.Id.RP);
 
             Assert.Equal(Trama(175, 0, 175, 2, 177, 0), modulo.Frames.Last());
+        }
+
+        [Fact]
+        public void J14_LaPantallaSigueAtendiendoEntreLasTramas()
+        {
+            Inicia();
+            Informa(0, 178);
+            Informa(1, 178);
+            byte[] fila = null;
+            modulo.FrameReceived += trama =>
+            {
+                if (trama[0] == 175 && trama[1] == 0)
+                {
+                    new Thread(() => Informa(5, 88)).Start();
+                }
+                if (trama[0] == 175 && trama[1] == 1)
+                {
+                    fila = Fila(5);
+                }
+            };
+            Host.Hold(Resource.Id.imageButton1);
+            Host.Tap(Resource.Id.RP);
+
+            Assert.Equal(new byte[] { 5, 1, 2, 88, 0, 0, 100, 0, 0, 0 }, fila);
         }
 
         [Fact]
