@@ -55,24 +55,21 @@ namespace QUAROTEC
 				// goes above 255.
 				if (e.FromUser){
 					VROJO = System.Convert.ToByte(e.Progress);
-					int color  = GetColor ();
-					paleta.SetBackgroundColor(new Color(color));
+					paleta.SetBackgroundColor(new Color(GetColor ()));
 				}
 			};
 			vverde.ProgressChanged += (object sender, SeekBar.ProgressChangedEventArgs e) => {
 
 				if (e.FromUser){
 					VVERDE = System.Convert.ToByte(e.Progress);
-					int color  = GetColor ();
-					paleta.SetBackgroundColor(new Color(color));
+					paleta.SetBackgroundColor(new Color(GetColor ()));
 				}
 			};
 			vazul.ProgressChanged += (object sender, SeekBar.ProgressChangedEventArgs e) => {
 
 				if (e.FromUser){
 					VAZUL = System.Convert.ToByte(e.Progress);
-					int color  = GetColor ();
-					paleta.SetBackgroundColor(new Color(color));
+					paleta.SetBackgroundColor(new Color(GetColor ()));
 				}
 			};
 

@@ -1288,11 +1288,11 @@ btnRP.Click += delegate
 
 
 
-            bgrupo = Convert.ToByte(tabla_disp[pos,7]);
+            bgrupo = tabla_disp[pos, 7];
 
             // Extracts the bit of the selected group from the mask. For example, mask 6 with group
             // 2 reads bit 1, which gives 1, so the button is drawn at alpha 255.
-            result = Convert.ToByte(GetBits3(bgrupo, Convert.ToInt16(GSELECCIONADO - 1), 1));
+            result = Convert.ToByte(GetBits3(bgrupo, GSELECCIONADO - 1, 1));
 
             if(result==1)
             { 
@@ -1326,9 +1326,9 @@ btnRP.Click += delegate
         /// </summary>
         private void muestra()
         {
-            bgrupo = Convert.ToByte(tabla_disp[DSELECCIONADO, 7]);
+            bgrupo = tabla_disp[DSELECCIONADO, 7];
 
-            result = Convert.ToByte(GetBits3(bgrupo, Convert.ToInt16(GSELECCIONADO - 1), 1));
+            result = Convert.ToByte(GetBits3(bgrupo, GSELECCIONADO - 1, 1));
            
         }
 

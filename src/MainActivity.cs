@@ -628,10 +628,10 @@ namespace QUAROTEC
                 }
                 // Four bytes of 100 are the connect/power frame. Bytes 4..14 keep their last
                 // contents.
-                txbuffer[0] = Convert.ToByte(100);
-                txbuffer[1] = Convert.ToByte(100);
-                txbuffer[2] = Convert.ToByte(100);
-                txbuffer[3] = Convert.ToByte(100);
+                txbuffer[0] = 100;
+                txbuffer[1] = 100;
+                txbuffer[2] = 100;
+                txbuffer[3] = 100;
                 try
                 {
                     outStream.Write(txbuffer, 0, txbuffer.Length);
@@ -816,10 +816,10 @@ namespace QUAROTEC
 
                 // The same four-byte frame as the power button. It is sent right after connecting,
                 // even when Connect failed; the write error is then swallowed.
-                txbuffer[0] = Convert.ToByte(100);
-                txbuffer[1] = Convert.ToByte(100);
-                txbuffer[2] = Convert.ToByte(100);
-                txbuffer[3] = Convert.ToByte(100);
+                txbuffer[0] = 100;
+                txbuffer[1] = 100;
+                txbuffer[2] = 100;
+                txbuffer[3] = 100;
 
                 try
                 {
@@ -927,7 +927,7 @@ namespace QUAROTEC
                 (rxbuffer[3] != 255))
             {
                 DISREGISTRADO = rxbuffer[1];
-                DISREGISTRADO2 = Convert.ToInt16(DISREGISTRADO);
+                DISREGISTRADO2 = DISREGISTRADO;
                 tabla_disp[DISREGISTRADO, 0] = rxbuffer[1];
                 tabla_disp[DISREGISTRADO, 1] = rxbuffer[2];
                 tabla_disp[DISREGISTRADO, 2] = rxbuffer[3];
@@ -1029,7 +1029,7 @@ namespace QUAROTEC
             {
 
                 DISREGISTRADO = rxbuffer[1];
-                DISREGISTRADO2 = Convert.ToInt16(DISREGISTRADO);
+                DISREGISTRADO2 = DISREGISTRADO;
                 tabla_disp[DISREGISTRADO, 0] = rxbuffer[1];
                 tabla_disp[DISREGISTRADO, 1] = rxbuffer[2];
                 tabla_disp[DISREGISTRADO, 2] = rxbuffer[3];
@@ -1068,7 +1068,7 @@ namespace QUAROTEC
             if ((rxbuffer[0] == 180) && (rxbuffer[1] < 24))
             {
                 DISREGISTRADO = rxbuffer[1];
-                DISREGISTRADO2 = Convert.ToInt16(DISREGISTRADO);
+                DISREGISTRADO2 = DISREGISTRADO;
                 tabla_disp[DISREGISTRADO, 0] = 255;
                 tabla_disp[DISREGISTRADO, 1] = 255;
                 tabla_disp[DISREGISTRADO, 2] = 255;
@@ -1096,7 +1096,7 @@ namespace QUAROTEC
                 if (rxbuffer[6] == COLOR)
                 {
                     DISREGISTRADO = rxbuffer[1];
-                    DISREGISTRADO2 = Convert.ToInt16(DISREGISTRADO);
+                    DISREGISTRADO2 = DISREGISTRADO;
                     tabla_disp[DISREGISTRADO, 0] = rxbuffer[1];
                     tabla_disp[DISREGISTRADO, 1] = rxbuffer[2];
                     tabla_disp[DISREGISTRADO, 2] = rxbuffer[3];
@@ -1118,7 +1118,7 @@ namespace QUAROTEC
                 else
                 {
                     DISREGISTRADO = rxbuffer[1];
-                    DISREGISTRADO2 = Convert.ToInt16(DISREGISTRADO);
+                    DISREGISTRADO2 = DISREGISTRADO;
                     tabla_disp[DISREGISTRADO, 0] = rxbuffer[1];
                     tabla_disp[DISREGISTRADO, 1] = rxbuffer[2];
                     tabla_disp[DISREGISTRADO, 2] = rxbuffer[3];
@@ -1355,7 +1355,7 @@ namespace QUAROTEC
                 for (int j = 0; j < 10; j++)
                 {
                     tabla_disp2[posi] = tabla_disp[i, j];
-                    posi = Convert.ToByte(posi + 1);
+                    posi++;
                 }
             }
             // Slot 241 is past the 240 table bytes. The child screen reads the selected group from
@@ -1373,7 +1373,7 @@ namespace QUAROTEC
                 for (int j = 0; j < 10; j++)
                 {
                     tabla_disp2[posi] = tabla_disp[i, j];
-                    posi = Convert.ToByte(posi + 1);
+                    posi++;
                 }
             }
             tabla_disp2[241] = GSELECCIONADO;
@@ -1389,7 +1389,7 @@ namespace QUAROTEC
                 for (int j = 0; j < 10; j++)
                 {
                     tabla_disp2[posi] = tabla_disp[i, j];
-                    posi = Convert.ToByte(posi + 1);
+                    posi++;
                 }
             }
             // Slot 241 carries the selected light. It lies beyond the 240 bytes written above.
@@ -1415,7 +1415,7 @@ namespace QUAROTEC
                     for (int j = 0; j < 10; j++)
                     {
                         tabla_disp2[posi] = tabla_disp[i, j];
-                        posi = Convert.ToByte(posi + 1);
+                        posi++;
                     }
                 }
                 tabla_disp2[241] = DSELECCIONADO;
@@ -1432,7 +1432,7 @@ namespace QUAROTEC
                     for (int j = 0; j < 10; j++)
                     {
                         tabla_disp2[posi] = tabla_disp[i, j];
-                        posi = Convert.ToByte(posi + 1);
+                        posi++;
                     }
                 }
                 tabla_disp2[241] = DSELECCIONADO;
@@ -1449,7 +1449,7 @@ namespace QUAROTEC
                     for (int j = 0; j < 10; j++)
                     {
                         tabla_disp2[posi] = tabla_disp[i, j];
-                        posi = Convert.ToByte(posi + 1);
+                        posi++;
                     }
                 }
                 tabla_disp2[241] = DSELECCIONADO;

@@ -171,61 +171,61 @@ namespace QUAROTEC
 			{
 				// Buttons c0 to c9 send the color indices 0 to 9. Buttons c10 to c21 send the
 				// named colors 10 to 21, which end with APAGADO (20) and ROTACOLOR (21).
-				envia(BANDERADISP, COLOR, (byte)COLOR0);
+				envia(BANDERADISP, COLOR, COLOR0);
 			};
 
 			ImageButton c1 = FindViewById<ImageButton>(Resource.Id.c1);
 			c1.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR1);
+				envia(BANDERADISP, COLOR, COLOR1);
 			};
 
 			ImageButton c2 = FindViewById<ImageButton>(Resource.Id.c2);
 			c2.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR2);
+				envia(BANDERADISP, COLOR, COLOR2);
 			};
 
 			ImageButton c3 = FindViewById<ImageButton>(Resource.Id.c3);
 			c3.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR3);
+				envia(BANDERADISP, COLOR, COLOR3);
 			};
 
 			ImageButton c4 = FindViewById<ImageButton>(Resource.Id.c4);
 			c4.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR4);
+				envia(BANDERADISP, COLOR, COLOR4);
 			};
 
 			ImageButton c5 = FindViewById<ImageButton>(Resource.Id.c5);
 			c5.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR5);
+				envia(BANDERADISP, COLOR, COLOR5);
 			};
 
 			ImageButton c6 = FindViewById<ImageButton>(Resource.Id.c6);
 			c6.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR6);
+				envia(BANDERADISP, COLOR, COLOR6);
 			};
 
 			ImageButton c7 = FindViewById<ImageButton>(Resource.Id.c7);
 			c7.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR7);
+				envia(BANDERADISP, COLOR, COLOR7);
 			};
 
 			ImageButton c8 = FindViewById<ImageButton>(Resource.Id.c8);
 			c8.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR8);
+				envia(BANDERADISP, COLOR, COLOR8);
 			};
 
 			ImageButton c9 = FindViewById<ImageButton>(Resource.Id.c9);
 			c9.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)COLOR9);
+				envia(BANDERADISP, COLOR, COLOR9);
 			};
 
 
@@ -233,67 +233,67 @@ namespace QUAROTEC
 			ImageButton c10 = FindViewById<ImageButton>(Resource.Id.c10);
 			c10.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)ROJO);
+				envia(BANDERADISP, COLOR, ROJO);
 			};
 
 			ImageButton c11 = FindViewById<ImageButton>(Resource.Id.c11);
 			c11.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)VERDE);
+				envia(BANDERADISP, COLOR, VERDE);
 			};
 
 			ImageButton c12 = FindViewById<ImageButton>(Resource.Id.c12);
 			c12.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)AZUL);
+				envia(BANDERADISP, COLOR, AZUL);
 			};
 
 			ImageButton c13 = FindViewById<ImageButton>(Resource.Id.c13);
 			c13.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)FUSCIA);
+				envia(BANDERADISP, COLOR, FUSCIA);
 			};
 
 			ImageButton c14 = FindViewById<ImageButton>(Resource.Id.c14);
 			c14.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)LIMA);
+				envia(BANDERADISP, COLOR, LIMA);
 			};
 
 			ImageButton c15 = FindViewById<ImageButton>(Resource.Id.c15);
 			c15.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)AGUAMARINA);
+				envia(BANDERADISP, COLOR, AGUAMARINA);
 			};
 
 			ImageButton c16 = FindViewById<ImageButton>(Resource.Id.c16);
 			c16.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)AMARILLO);
+				envia(BANDERADISP, COLOR, AMARILLO);
 			};
 
 			ImageButton c17 = FindViewById<ImageButton>(Resource.Id.c17);
 			c17.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)VIOLETA);
+				envia(BANDERADISP, COLOR, VIOLETA);
 			};
 
 			ImageButton c18 = FindViewById<ImageButton>(Resource.Id.c18);
 			c18.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)SAPOTE);
+				envia(BANDERADISP, COLOR, SAPOTE);
 			};
 
 			ImageButton c19 = FindViewById<ImageButton>(Resource.Id.c19);
 			c19.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)BLANCO);
+				envia(BANDERADISP, COLOR, BLANCO);
 			};
 
 			ImageButton c20 = FindViewById<ImageButton>(Resource.Id.c20);
 			c20.Click += delegate
 			{
-				envia(BANDERADISP, COLOR, (byte)APAGADO);
+				envia(BANDERADISP, COLOR, APAGADO);
 			};
 
 			ImageButton c21 = FindViewById<ImageButton>(Resource.Id.c21);
