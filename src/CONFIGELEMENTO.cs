@@ -97,11 +97,11 @@ namespace QUAROTEC
 			// btsincronizado and paleta share one view, so tapping the preview swatch sends the
 			// slider colour.
 			btsincronizado.Click+= delegate {
-				enviaCONF (BANDERADISP,30,VROJO,VVERDE,VAZUL);
+				enviaCONF (BANDERADISP,COLORGB,VROJO,VVERDE,VAZUL);
 			};
 
 			btcolor.Click+= delegate {
-				envia (BORRA_DISP,100,ROJO);
+				envia (BORRA_DISP,COLOR,ROJO);
 			};
 
 			btflash.Click+= delegate {

@@ -303,12 +303,12 @@ namespace QUAROTEC
                 GSELECCIONADO = 0;
                 // Mode 50 with values 15 and 16 picks sequences, not colours, even though the
                 // buttons are named for colours.
-                ordenGRUPOTOT(GSELECCIONADO, 50, 15);
+                ordenGRUPOTOT(GSELECCIONADO, SECUENCIA, SECUENCIA15);
             };
             apagado.Click += delegate
             {
                 GSELECCIONADO = 0;
-                ordenGRUPOTOT(GSELECCIONADO, 50, 16);
+                ordenGRUPOTOT(GSELECCIONADO, SECUENCIA, SECUENCIA16);
             };
             off.Click += delegate
             {
@@ -323,7 +323,7 @@ namespace QUAROTEC
             sonido.Click += delegate
             {
                 GSELECCIONADO = 0;
-                ordenGRUPOTOT(GSELECCIONADO, SONIDO, 5);
+                ordenGRUPOTOT(GSELECCIONADO, SONIDO, AUDIO5);
             };
             colortemp.Click += delegate
             {

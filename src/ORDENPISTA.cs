@@ -389,10 +389,9 @@ namespace QUAROTEC
 
 				}	
 
-				// 170 is the same value as BANDERADISP. Only bytes 0–239 and 241 are written, so
-				// every other byte of the returned table keeps its initial 0 and nothing from the
-				// incoming bytes 240+ is carried back.
-				tabla_disp3[241] = 170;
+				// Only bytes 0–239 and 241 are written, so every other byte of the returned table
+				// keeps its initial 0 and nothing from the incoming bytes 240+ is carried back.
+				tabla_disp3[241] = BANDERADISP;
             
 			Intent intent = new Intent(this, typeof(MainActivity));
             // The main screen reads the table under the key "tabla_disp3", which differs from the
