@@ -168,7 +168,7 @@ namespace QUAROTEC
             CheckBt();
             // Connect runs only while banderabt is not 100, the value Connect sets on success, and
             // only on a device with an adapter.
-            if (banderabt != 100 && mBluetoothAdapter != null)//revisar bra bt =100
+            if (banderabt != 100 && mBluetoothAdapter != null)
             {
                 Connect();
             }
@@ -263,11 +263,11 @@ namespace QUAROTEC
             ImageButton verde = FindViewById<ImageButton>(Resource.Id.imageButton12);
             ImageButton azul = FindViewById<ImageButton>(Resource.Id.imageButton13);
             ImageButton fusia = FindViewById<ImageButton>(Resource.Id.imageButton14);
-            ImageButton lima = FindViewById<ImageButton>(Resource.Id.imageButton15);
-            ImageButton aguamarina = FindViewById<ImageButton>(Resource.Id.imageButton16);
-            ImageButton apagado = FindViewById<ImageButton>(Resource.Id.imageButton17);
-            ImageButton off = FindViewById<ImageButton>(Resource.Id.imageButton18);
-            ImageButton flash = FindViewById<ImageButton>(Resource.Id.imageButton19);
+            ImageButton rotacolor = FindViewById<ImageButton>(Resource.Id.imageButton15);
+            ImageButton secuencia15 = FindViewById<ImageButton>(Resource.Id.imageButton16);
+            ImageButton secuencia16 = FindViewById<ImageButton>(Resource.Id.imageButton17);
+            ImageButton blanco = FindViewById<ImageButton>(Resource.Id.imageButton18);
+            ImageButton apagado = FindViewById<ImageButton>(Resource.Id.imageButton19);
             ImageButton sonido = FindViewById<ImageButton>(Resource.Id.imageButton20);
             ImageButton colortemp = FindViewById<ImageButton>(Resource.Id.imageButton45);
 
@@ -293,29 +293,27 @@ namespace QUAROTEC
                 GSELECCIONADO = 0;
                 ordenGRUPOTOT(GSELECCIONADO, COLOR, FUSCIA);
             };
-            lima.Click += delegate
+            rotacolor.Click += delegate
             {
                 GSELECCIONADO = 0;
                 ordenGRUPOTOT(GSELECCIONADO, COLOR, ROTACOLOR);
             };
-            aguamarina.Click += delegate
+            secuencia15.Click += delegate
             {
                 GSELECCIONADO = 0;
-                // Mode 50 with values 15 and 16 picks sequences, not colours, even though the
-                // buttons are named for colours.
                 ordenGRUPOTOT(GSELECCIONADO, SECUENCIA, SECUENCIA15);
             };
-            apagado.Click += delegate
+            secuencia16.Click += delegate
             {
                 GSELECCIONADO = 0;
                 ordenGRUPOTOT(GSELECCIONADO, SECUENCIA, SECUENCIA16);
             };
-            off.Click += delegate
+            blanco.Click += delegate
             {
                 GSELECCIONADO = 0;
                 ordenGRUPOTOT(GSELECCIONADO, COLOR, BLANCO);
             };
-            flash.Click += delegate
+            apagado.Click += delegate
             {
                 GSELECCIONADO = 0;
                 ordenGRUPOTOT(GSELECCIONADO, COLOR, APAGADO);
@@ -611,7 +609,7 @@ namespace QUAROTEC
 
                 // Connect runs only while banderabt is not 100, the value Connect sets on success,
                 // and only on a device with an adapter.
-                if (banderabt != 100 && mBluetoothAdapter != null)//revisar si bra bt =100 
+                if (banderabt != 100 && mBluetoothAdapter != null)
                 {
                     Connect();
                 }
@@ -652,14 +650,14 @@ namespace QUAROTEC
             if (resultCode == Result.Ok)
             {
                 //regreso
-                byte[] _resul = data.GetByteArrayExtra("tabla_disp3");
+                byte[] resultado = data.GetByteArrayExtra("tabla_disp3");
                 // Bytes 241..244 of the returned array are the reply header: the request flag, the
                 // group state, the group value and the selected group. The flag decides which
                 // frame is sent next.
-                BANDERARESP = _resul[241];
-                ESTADOGRUPO = _resul[242];
-                VALORGRUPO = _resul[243];
-                GSELECCIONADO = _resul[244];
+                BANDERARESP = resultado[241];
+                ESTADOGRUPO = resultado[242];
+                VALORGRUPO = resultado[243];
+                GSELECCIONADO = resultado[244];
 
                 if (BANDERARESP == BANDERADISP)
                 {
@@ -670,7 +668,7 @@ namespace QUAROTEC
                     {
                         for (conta1 = 0; conta1 < 10; conta1++)
                         {
-                            tabla_disp[conta2, conta1] = _resul[conta3];
+                            tabla_disp[conta2, conta1] = resultado[conta3];
                             conta3 = conta3 + 1;
                         }
                     }
@@ -685,7 +683,7 @@ namespace QUAROTEC
                     {
                         for (conta1 = 0; conta1 < 10; conta1++)
                         {
-                            tabla_disp[conta2, conta1] = _resul[conta3];
+                            tabla_disp[conta2, conta1] = resultado[conta3];
                             conta3 = conta3 + 1;
                         }
                     }
@@ -734,15 +732,15 @@ namespace QUAROTEC
         public void Connect()
         {
             ImageButton bic = FindViewById<ImageButton>(Resource.Id.imageButton9);
-            ImageButton b1 = FindViewById<ImageButton>(Resource.Id.imageButton10);
-            ImageButton b2 = FindViewById<ImageButton>(Resource.Id.imageButton1);
-            ImageButton b3 = FindViewById<ImageButton>(Resource.Id.imageButton2);
-            ImageButton b4 = FindViewById<ImageButton>(Resource.Id.imageButton3);
-            ImageButton b5 = FindViewById<ImageButton>(Resource.Id.imageButton4);
-            ImageButton b6 = FindViewById<ImageButton>(Resource.Id.imageButton5);
-            ImageButton b7 = FindViewById<ImageButton>(Resource.Id.imageButton6);
-            ImageButton b8 = FindViewById<ImageButton>(Resource.Id.imageButton7);
-            ImageButton b9 = FindViewById<ImageButton>(Resource.Id.imageButton8);
+            ImageButton boff = FindViewById<ImageButton>(Resource.Id.imageButton10);
+            ImageButton b1 = FindViewById<ImageButton>(Resource.Id.imageButton1);
+            ImageButton b2 = FindViewById<ImageButton>(Resource.Id.imageButton2);
+            ImageButton b3 = FindViewById<ImageButton>(Resource.Id.imageButton3);
+            ImageButton b4 = FindViewById<ImageButton>(Resource.Id.imageButton4);
+            ImageButton b5 = FindViewById<ImageButton>(Resource.Id.imageButton5);
+            ImageButton b6 = FindViewById<ImageButton>(Resource.Id.imageButton6);
+            ImageButton b7 = FindViewById<ImageButton>(Resource.Id.imageButton7);
+            ImageButton b8 = FindViewById<ImageButton>(Resource.Id.imageButton8);
 
             bic.SetImageResource(Resource.Drawable.wificonbusq);
 
@@ -769,6 +767,7 @@ namespace QUAROTEC
                     bic.SetImageResource(Resource.Drawable.conex);
 
                     //*************activa************************
+                    boff.Visibility = ViewStates.Visible;
                     b1.Visibility = ViewStates.Visible;
                     b2.Visibility = ViewStates.Visible;
                     b3.Visibility = ViewStates.Visible;
@@ -777,7 +776,6 @@ namespace QUAROTEC
                     b6.Visibility = ViewStates.Visible;
                     b7.Visibility = ViewStates.Visible;
                     b8.Visibility = ViewStates.Visible;
-                    b9.Visibility = ViewStates.Visible;
 
                     // 100 marks a live connection, so later checks skip a second Connect.
                     banderabt = 100;
@@ -786,6 +784,7 @@ namespace QUAROTEC
                 {
                     bic.SetImageResource(Resource.Drawable.wificonerror);
 
+                    boff.Visibility = ViewStates.Invisible;
                     b1.Visibility = ViewStates.Invisible;
                     b2.Visibility = ViewStates.Invisible;
                     b3.Visibility = ViewStates.Invisible;
@@ -794,7 +793,6 @@ namespace QUAROTEC
                     b6.Visibility = ViewStates.Invisible;
                     b7.Visibility = ViewStates.Invisible;
                     b8.Visibility = ViewStates.Invisible;
-                    b9.Visibility = ViewStates.Invisible;
 
                     try
                     {
@@ -1002,7 +1000,7 @@ namespace QUAROTEC
                 d22.Visibility = ViewStates.Invisible;
                 d23.Visibility = ViewStates.Invisible;
 
-                ImageButton bic = FindViewById<ImageButton>(Resource.Id.imageButton10);
+                ImageButton boff = FindViewById<ImageButton>(Resource.Id.imageButton10);
                 ImageButton b1 = FindViewById<ImageButton>(Resource.Id.imageButton1);
                 ImageButton b2 = FindViewById<ImageButton>(Resource.Id.imageButton2);
                 ImageButton b3 = FindViewById<ImageButton>(Resource.Id.imageButton3);
@@ -1011,7 +1009,7 @@ namespace QUAROTEC
                 ImageButton b6 = FindViewById<ImageButton>(Resource.Id.imageButton6);
                 ImageButton b7 = FindViewById<ImageButton>(Resource.Id.imageButton7);
                 ImageButton b8 = FindViewById<ImageButton>(Resource.Id.imageButton8);
-                bic.SetAlpha(50);
+                boff.SetAlpha(50);
                 b1.SetAlpha(50);
                 b2.SetAlpha(50);
                 b3.SetAlpha(50);
@@ -1039,7 +1037,7 @@ namespace QUAROTEC
                 tabla_disp[DISREGISTRADO, 6] = rxbuffer[7];
                 tabla_disp[DISREGISTRADO, 7] = rxbuffer[8];
 
-                ImageButton bic = FindViewById<ImageButton>(Resource.Id.imageButton10);
+                ImageButton boff = FindViewById<ImageButton>(Resource.Id.imageButton10);
                 ImageButton b1 = FindViewById<ImageButton>(Resource.Id.imageButton1);
                 ImageButton b2 = FindViewById<ImageButton>(Resource.Id.imageButton2);
                 ImageButton b3 = FindViewById<ImageButton>(Resource.Id.imageButton3);
@@ -1048,7 +1046,7 @@ namespace QUAROTEC
                 ImageButton b6 = FindViewById<ImageButton>(Resource.Id.imageButton6);
                 ImageButton b7 = FindViewById<ImageButton>(Resource.Id.imageButton7);
                 ImageButton b8 = FindViewById<ImageButton>(Resource.Id.imageButton8);
-                bic.SetAlpha(255);
+                boff.SetAlpha(255);
                 b1.SetAlpha(255);
                 b2.SetAlpha(255);
                 b3.SetAlpha(255);
@@ -1146,55 +1144,55 @@ namespace QUAROTEC
         /// </summary>
         public void dibuja(byte pos, int dispo)
         {
-            ImageButton dii = FindViewById<ImageButton>(dispo);
+            ImageButton boton = FindViewById<ImageButton>(dispo);
             // 255 in column 0 means an empty slot. The icon tests below still run, but on an
             // invisible button.
             if (tabla_disp[pos, 0] == 255)
             {
-                dii.Visibility = ViewStates.Invisible;
+                boton.Visibility = ViewStates.Invisible;
             }
 
             if (tabla_disp[pos, 0] != 255 && tabla_disp[pos, 1] != 255 && tabla_disp[pos, 2] != 255)
             {
-                dii.Visibility = ViewStates.Visible;
-                dii.SetImageResource(Resource.Drawable.wificonvic);
+                boton.Visibility = ViewStates.Visible;
+                boton.SetImageResource(Resource.Drawable.wificonvic);
             }
 
             if (tabla_disp[pos, 3] == MESA)
             {
-                dii.SetImageResource(Resource.Drawable.mesa);
+                boton.SetImageResource(Resource.Drawable.mesa);
             }
             if (tabla_disp[pos, 3] == PARED)
             {
-                dii.SetImageResource(Resource.Drawable.pared);
+                boton.SetImageResource(Resource.Drawable.pared);
             }
             if (tabla_disp[pos, 3] == ESCALERA)
             {
-                dii.SetImageResource(Resource.Drawable.escalera);
+                boton.SetImageResource(Resource.Drawable.escalera);
             }
             if (tabla_disp[pos, 3] == PANEL)
             {
-                dii.SetImageResource(Resource.Drawable.panel);
+                boton.SetImageResource(Resource.Drawable.panel);
             }
             if (tabla_disp[pos, 3] == TORRE)
             {
-                dii.SetImageResource(Resource.Drawable.torre);
+                boton.SetImageResource(Resource.Drawable.torre);
             }
             if (tabla_disp[pos, 3] == PISTA)
             {
-                dii.SetImageResource(Resource.Drawable.pista);
+                boton.SetImageResource(Resource.Drawable.pista);
             }
             if (tabla_disp[pos, 3] == EQUALIZADOR)
             {
-                dii.SetImageResource(Resource.Drawable.equalizador);
+                boton.SetImageResource(Resource.Drawable.equalizador);
             }
             if (tabla_disp[pos, 6] == COLOR)
             {
-                dii.SetAlpha(255);
+                boton.SetAlpha(255);
             }
             // The alpha shows the mode: 255 for COLOR, 100 for 0, and any other value keeps the
             // previous alpha.
-            if (tabla_disp[pos, 6] == 0) dii.SetAlpha(100);
+            if (tabla_disp[pos, 6] == 0) boton.SetAlpha(100);
         }
 
         public void ordenDISP(byte DSEL)
@@ -1400,10 +1398,10 @@ namespace QUAROTEC
         public void cargapantalla(byte DSELECCIONADO)
         {
             // The same mapping as dibuja: base+index, and base+index+1 for lights 16 and up.
-            ImageButton boo = FindViewById<ImageButton>(2131034138 + DSELECCIONADO + (DSELECCIONADO >= 16 ? 1 : 0));
+            ImageButton boton = FindViewById<ImageButton>(2131034138 + DSELECCIONADO + (DSELECCIONADO >= 16 ? 1 : 0));
             // The icon changes before any screen opens, and it stays changed even when the type
             // matches no screen.
-            boo.SetImageResource(Resource.Drawable.wificoninc);
+            boton.SetImageResource(Resource.Drawable.wificoninc);
             // The screen opened depends on the light's type in column 3. For any other type, only
             // the icon changes and nothing opens.
             if (tabla_disp[DSELECCIONADO, 3] == MESA || tabla_disp[DSELECCIONADO, 3] == TORRE || tabla_disp[DSELECCIONADO, 3] == PANEL)
