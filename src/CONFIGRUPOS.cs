@@ -258,15 +258,15 @@ btnRP.Click += delegate
 
 
 
-                    var returnIntent2 = new Intent(this, typeof(MainActivity));
+                    var resultIntent = new Intent(this, typeof(MainActivity));
 
-                    returnIntent2.PutExtra("tabla_disp3", tabla_disp3);
+                    resultIntent.PutExtra("tabla_disp3", tabla_disp3);
 
 
 
                     // The result must be set before Finish(), or the main screen does not receive
                     // the table.
-                    SetResult(Result.Ok, returnIntent2);
+                    SetResult(Result.Ok, resultIntent);
 
                     Finish();
 
@@ -1292,7 +1292,7 @@ btnRP.Click += delegate
 
             // Extracts the bit of the selected group from the mask. For example, mask 6 with group
             // 2 reads bit 1, which gives 1, so the button is drawn at alpha 255.
-            result = Convert.ToByte(GetBits3(bgrupo, GSELECCIONADO - 1, 1));
+            result = Convert.ToByte(GetBits(bgrupo, GSELECCIONADO - 1, 1));
 
             if(result==1)
             { 
@@ -1315,7 +1315,7 @@ btnRP.Click += delegate
         /// Returns count bits of b starting at bit offset, shifted down to bit 0. For example, b =
         /// 13, offset 2, count 1 gives (13 &gt;&gt; 2) &amp; 1 = 1.
         /// </summary>
-        private int GetBits3(byte b, int offset, int count)
+        private int GetBits(byte b, int offset, int count)
         {
             return (b >> offset) & ((1 << count) - 1);
         }
@@ -1328,7 +1328,7 @@ btnRP.Click += delegate
         {
             bgrupo = tabla_disp[DSELECCIONADO, 7];
 
-            result = Convert.ToByte(GetBits3(bgrupo, GSELECCIONADO - 1, 1));
+            result = Convert.ToByte(GetBits(bgrupo, GSELECCIONADO - 1, 1));
            
         }
 

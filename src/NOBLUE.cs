@@ -22,8 +22,8 @@ namespace QUAROTEC
 			base.OnCreate (savedInstanceState);
 		
 			SetContentView (Resource.Layout.NOBLUE_A);
-			var act = FindViewById<TextView> (Resource.Id.salir);
-			act.Click += delegate {
+			var salir = FindViewById<TextView> (Resource.Id.salir);
+			salir.Click += delegate {
 				Finish();
 			};
 

@@ -287,8 +287,8 @@ namespace QUAROTEC
 
 
 			//--------------------------------------------------------COLOR_ROTA GRUPO-----------------------------//
-			var btnotacolor_GP = FindViewById<ImageButton>(Resource.Id.bt_colorrota_GP);
-			btnotacolor_GP.Click += delegate
+			var btnrotacolor_GP = FindViewById<ImageButton>(Resource.Id.bt_colorrota_GP);
+			btnrotacolor_GP.Click += delegate
 			{
 				envia (BANDERADISP, COLOR,ROTACOLOR);
 			};
@@ -544,10 +544,10 @@ namespace QUAROTEC
 			tabla_disp3[243]=VALOR;
 			tabla_disp3[244]=GSELECCIONADO;
 			// The explicit component is unused by SetResult. Only the extras reach the caller.
-			var testActivityIntent =  new Intent (this, typeof(MainActivity));
-			testActivityIntent.PutExtra("tabla_disp3", tabla_disp3);
+			var resultIntent =  new Intent (this, typeof(MainActivity));
+			resultIntent.PutExtra("tabla_disp3", tabla_disp3);
 
-			this.SetResult (Result.Ok, testActivityIntent);
+			this.SetResult (Result.Ok, resultIntent);
 			Finish();
 		}
 

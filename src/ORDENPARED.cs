@@ -350,8 +350,8 @@ namespace QUAROTEC
 
 
             //--------------------------------------------------------COLOR_ROTA PARED-----------------------------//
-            var btnotacolor_PD = FindViewById<ImageButton>(Resource.Id.bt_colorrota_GP);
-            btnotacolor_PD.Click += delegate
+            var btnrotacolor_PD = FindViewById<ImageButton>(Resource.Id.bt_colorrota_GP);
+            btnrotacolor_PD.Click += delegate
             {
                 envia(BANDERADISP, COLOR, ROTACOLOR);
             };
@@ -644,10 +644,10 @@ namespace QUAROTEC
             // marker.
             tabla_disp3[241] = BANDERADISP;
 
-            var testActivityIntent = new Intent(this, typeof(MainActivity));
-            testActivityIntent.PutExtra("tabla_disp3", tabla_disp3);
+            var resultIntent = new Intent(this, typeof(MainActivity));
+            resultIntent.PutExtra("tabla_disp3", tabla_disp3);
 
-            this.SetResult(Result.Ok, testActivityIntent);
+            this.SetResult(Result.Ok, resultIntent);
             Finish();
         }
     }

@@ -148,7 +148,7 @@ namespace QUAROTEC
 
             base.OnCreate(savedInstanceState);
             SetContentView(Resource.Layout.tabla);
-            ImageButton BSALIR_TABLA2 = FindViewById<ImageButton>(Resource.Id.BSALIR_TABLA);
+            ImageButton salir = FindViewById<ImageButton>(Resource.Id.BSALIR_TABLA);
 
             tabla_disp2 = Intent.GetByteArrayExtra("tabladisp2");
             // Byte 241 of the incoming table holds the row of the selected device. It is later
@@ -352,7 +352,7 @@ namespace QUAROTEC
 
             // Leaving through this button finishes without SetResult, so the caller gets the
             // default canceled result and no table.
-            BSALIR_TABLA2.Click += delegate { this.Finish(); };
+            salir.Click += delegate { this.Finish(); };
         }
    
      
