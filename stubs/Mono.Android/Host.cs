@@ -167,11 +167,7 @@ namespace Android.App
                 {
                     crash ??= e;
                 }
-                lock (sync)
-                {
-                    pending--;
-                    Monitor.PulseAll(sync);
-                }
+                Busy(-1);
             }
         }
 
